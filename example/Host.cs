@@ -1,0 +1,5 @@
+#:project ../src/Plugin.csproj
+
+using (new Plugin.IxtanoPlugin())
+{
+}
